@@ -180,7 +180,7 @@ namespace belrara
                     // text in the path.
                     folder = string.Format("{0}{1}", di.FullName.Replace(di.Name, string.Empty), @"tools\neotracker\");
 
-                    startInfo.WorkingDirectory = folder;
+                    startInfo.WorkingDirectory = Path.GetFullPath(folder);
                     startInfo.FileName = string.Format("{0}{1}", folder, "NeoTracker.exe");
                     startInfo.WindowStyle = ProcessWindowStyle.Normal;
                     // Redirecting standard output requires UseShellExecute to be false.
@@ -202,7 +202,7 @@ namespace belrara
                 case Tool.Tipo.NeoTile:
                     folder = string.Format("{0}{1}", di.FullName.Replace(di.Name, string.Empty), @"tools\NeoTile\");
 
-                    startInfo.WorkingDirectory = folder;
+                    startInfo.WorkingDirectory = Path.GetFullPath(folder);
                     startInfo.FileName = string.Format("{0}{1}", folder, "NeoTile.exe");
                     startInfo.WindowStyle = ProcessWindowStyle.Normal;
                     startInfo.UseShellExecute = false;
@@ -279,7 +279,7 @@ namespace belrara
 
             var startInfo = new ProcessStartInfo
             {
-                WorkingDirectory = folder,
+                WorkingDirectory = Path.GetFullPath(folder),
                 FileName = string.Format("{0}{1}", folder, "wav2c.exe"),
                 Arguments = "\"" + this.txtFilePath.Text + "\"",
                 WindowStyle = ProcessWindowStyle.Hidden,
@@ -336,7 +336,7 @@ namespace belrara
 
             var startInfo = new ProcessStartInfo
             {
-                WorkingDirectory = folder,
+                WorkingDirectory = Path.GetFullPath(folder),
                 FileName = string.Format("{0}{1}", folder, "NGPRomResize.exe"),
                 Arguments = "\"" + originalFile.FullName + "\"",
                 WindowStyle = ProcessWindowStyle.Hidden,
@@ -414,7 +414,7 @@ namespace belrara
 
             var startInfo = new ProcessStartInfo
             {
-                WorkingDirectory = folder,
+                WorkingDirectory = Path.GetFullPath(folder),
                 FileName = string.Format("{0}{1}", folder, "bin2c.exe"),
                 Arguments = string.Format("-d \"{0}.h\" -o \"{0}.c\" \"{0}.bin\"", file),
                 WindowStyle = ProcessWindowStyle.Hidden,

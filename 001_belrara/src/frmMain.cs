@@ -1443,7 +1443,7 @@ namespace belrara
                     }
                     else
                     {
-                        InfoText.Text = Properties.Resources.error_environment_thome_es;
+                        InfoText.Text = Properties.Resources.error_environment_thome_en;
                     }
                 }
 

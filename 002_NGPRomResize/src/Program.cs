@@ -23,12 +23,12 @@ namespace NGPRomResize
             }
 
 
-            if (args[0].Contains("\\"))
+            if (args[0].Contains(Path.DirectorySeparatorChar.ToString()))
             {
-                string[] arguments = args[0].Split('\\');
+                string[] arguments = args[0].Split(Path.DirectorySeparatorChar);
                 fileName = arguments[arguments.Length - 1];
 
-                // The directory part keeps its trailing backslash from the original argument.
+                // The directory part keeps its trailing separator from the original argument.
                 path = args[0].Replace(fileName, string.Empty);
             }
             else
