@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
@@ -26,6 +27,10 @@ namespace belrara.Tests
                 {
                     Assert.Equal(titulo, Control<Label>(herramienta, "LblToolName").Text);
                     Assert.Equal("CONVERT", Control<Button>(herramienta, "BtnToolConvert").Text);
+                    Assert.Equal("File to convert", Control<Label>(herramienta, "LblHeader").Text);
+                    string extension = Path.GetExtension(archivo).TrimStart('.');
+                    var buscador = (OpenFileDialog)typeof(OpenTool).GetField("OpenFileTool", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(herramienta);
+                    Assert.Equal($"{extension} files (*.{extension})|*.{extension}", buscador.Filter);
                     ElegirArchivo(herramienta, archivo);
                     Control<Button>(herramienta, "BtnToolConvert").PerformClick();
                     completado = Control<Label>(herramienta, "LblProcessComplete").Visible;

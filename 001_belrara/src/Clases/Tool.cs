@@ -57,24 +57,11 @@ namespace belrara.Clases
         }
 
         /// <summary>
-        /// Filtros del buscador de archivos, según el tipo de herramienta
+        /// Filtros del buscador de archivos, a partir de la extensión por defecto. Ejemplo: "wav files (*.wav)|*.wav"
         /// </summary>
         public string Filtros
         {
-            get
-            {
-                switch (TipoHerramienta)
-                {
-                    case Tipo.Wav2c:
-                        return "wav files (*.wav)|*.wav";
-                    case Tipo.Bin2c:
-                        return "bin files (*.bin)|*.bin";
-                    case Tipo.MBConv:
-                        return "ngp files (*.ngp)|*.ngp";
-                    default:
-                        return string.Empty;
-                }
-            }
+            get { return string.IsNullOrEmpty(DefaultExt) ? string.Empty : string.Format("{0} files (*.{0})|*.{0}", DefaultExt); }
         }
 
         #endregion Propiedades
