@@ -59,9 +59,10 @@ namespace belrara.Tests
         /// </summary>
         protected void EntornoDelKit(bool path = true, bool thome = true)
         {
-            foreach (string archivo in Directory.GetFiles(Path.Combine(Raiz, "stubs", "NGPCBINS"), "*", SearchOption.AllDirectories))
+            string stubs = Path.Combine(Raiz, "stubs");
+            foreach (string archivo in Directory.GetFiles(Path.Combine(stubs, "NGPCBINS"), "*", SearchOption.AllDirectories))
             {
-                string destino = Path.Combine(Temporal, archivo.Substring(Path.Combine(Raiz, "stubs").Length + 1));
+                string destino = Path.Combine(Temporal, archivo.Substring(stubs.Length + 1));
                 Directory.CreateDirectory(Path.GetDirectoryName(destino));
                 File.Copy(archivo, destino, true);
             }
