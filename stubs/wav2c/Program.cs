@@ -40,11 +40,12 @@ namespace wav2c
             if (archivo.Length < 12 || Encoding.ASCII.GetString(archivo, 0, 4) != "RIFF" || Encoding.ASCII.GetString(archivo, 8, 4) != "WAVE")
                 return null;
 
-            int pos = 12;
+            // Los tamaños de bloque RIFF son de 32 bits sin signo
+            long pos = 12;
             while (pos + 8 <= archivo.Length)
             {
-                string id = Encoding.ASCII.GetString(archivo, pos, 4);
-                int tamaño = BitConverter.ToInt32(archivo, pos + 4);
+                string id = Encoding.ASCII.GetString(archivo, (int)pos, 4);
+                long tamaño = BitConverter.ToUInt32(archivo, (int)pos + 4);
 
                 if (id == "data")
                 {
