@@ -38,7 +38,7 @@ namespace belrara.Tests
         {
             var casos = new[]
             {
-                (path: false, thome: false, mensaje: @"Neither the kit's PATH entry (ngpcbins\T900\bin) nor the THOME variable was found. Install the kit and set both environment variables."),
+                (path: false, thome: false, mensaje: @"Kit environment incomplete: set THOME and a PATH entry holding ngpcbins\T900\bin."),
                 (path: false, thome: true, mensaje: @"The kit's PATH entry (ngpcbins\T900\bin) was not found."),
                 (path: true, thome: false, mensaje: "The THOME environment variable was not found.")
             };
@@ -51,7 +51,7 @@ namespace belrara.Tests
                 {
                     var info = Control<RichTextBox>(form, "InfoText");
                     Assert.False(Control<PictureBox>(form, "validation1").Visible);
-                    Assert.StartsWith("Neither the kit's PATH entry", info.Text);
+                    Assert.StartsWith("Kit environment incomplete", info.Text);
                     Assert.Contains("https://learn.microsoft.com/en-us/windows/win32/procthread/environment-variables", info.Text);
 
                     Control<TextBox>(form, "txtAutorName").Text = "Ana";
@@ -59,9 +59,10 @@ namespace belrara.Tests
                     Control<TextBox>(form, "txtProjectPath").Text = Temporal;
                     info.Text = string.Empty;
                     Control<Button>(form, "BtnCreateNewProject").PerformClick();
-                    Assert.StartsWith("Neither the kit's PATH entry", info.Text);
+                    Assert.StartsWith("Kit environment incomplete", info.Text);
                     Assert.False(Directory.Exists(Path.Combine(Temporal, "mygame")));
 
+                    Control<Button>(form, "btnMenu").PerformClick();
                     Control<Button>(form, "btnBuildNew").PerformClick();
                     Assert.Equal(caso.mensaje, info.Text);
                     Assert.Equal("author name here..", Control<TextBox>(form, "txtAutorName").Text);
@@ -196,6 +197,7 @@ namespace belrara.Tests
             {
                 var panel = Control<Panel>(form, "pnlMenuItems");
                 var menu = Control<Button>(form, "btnMenu");
+                Assert.False(panel.Visible);
 
                 menu.PerformClick();
                 Assert.Equal(343, panel.Location.X);

@@ -143,6 +143,7 @@ namespace belrara
 
             //Ubicación inicial del panel con los botones de herramientas adicionales
             pnlMenuItems.Location = new Point(385, pnlMenuItems.Location.Y);
+            pnlMenuItems.Visible = false;
 
             //Color del link del campo de errores
             LblDetallesError.LinkColor = InfoColor;

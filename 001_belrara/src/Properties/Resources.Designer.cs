@@ -317,7 +317,7 @@ namespace belrara.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Neither the kit's PATH entry (ngpcbins\T900\bin) nor the THO....
+        ///   Looks up a localized string similar to Kit environment incomplete: set THOME and a PATH entry holdi....
         /// </summary>
         internal static string error_environment_en {
             get {
@@ -326,7 +326,7 @@ namespace belrara.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to No se encontraron la ruta del kit en PATH (ngpcbins\T900\bin....
+        ///   Looks up a localized string similar to Entorno del kit incompleto: establezca THOME y una entrada d....
         /// </summary>
         internal static string error_environment_es {
             get {
