@@ -190,6 +190,47 @@ namespace belrara.Tests
             }
         }
 
+        private static System.Collections.Generic.IEnumerable<Button> Botones(Control control)
+        {
+            return control.Controls.OfType<Button>().Concat(control.Controls.Cast<Control>().SelectMany(Botones));
+        }
+
+        [Fact]
+        public void CarpetaDelProyecto_ElDialogoEmpiezaEnLaGuardadaYLaGuarda()
+        {
+            var ajustes = (System.Configuration.ApplicationSettingsBase)typeof(frmMain).Assembly
+                .GetType("belrara.Properties.Settings").GetProperty("Default").GetValue(null);
+            string anterior = ajustes["PathDev"].ToString();
+            var reloj = new System.Windows.Forms.Timer { Interval = 50 };
+            reloj.Tick += (s, e) =>
+            {
+                var dialogo = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "Browse For Folder");
+                if (dialogo != null) Botones(dialogo).First(b => b.Text == "OK").PerformClick();
+            };
+
+            try
+            {
+                using (var form = AbrirPrincipal())
+                {
+                    // Solo en memoria: el diálogo debe empezar aquí y el botón debe guardarla en disco
+                    ajustes["PathDev"] = Temporal;
+                    reloj.Start();
+                    Control<Button>(form, "btnOpenFolderProject").PerformClick();
+                    reloj.Stop();
+
+                    Assert.Equal(Temporal, Control<TextBox>(form, "txtProjectPath").Text);
+                    ajustes.Reload();
+                    Assert.Equal(Temporal, ajustes["PathDev"]);
+                }
+            }
+            finally
+            {
+                reloj.Dispose();
+                ajustes["PathDev"] = anterior;
+                ajustes.Save();
+            }
+        }
+
         [Fact]
         public void MenuHerramientas_SeAbreSeCierraYMuestraSusAyudas()
         {
