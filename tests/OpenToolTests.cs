@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -11,39 +12,45 @@ namespace belrara.Tests
 {
     public class OpenToolTests : Ayudas
     {
+        private static readonly string[] Completado = { "Process complete!" };
+
         /// <summary>
         /// Abre el menú de herramientas y pulsa el botón, que abre OpenTool de forma modal; dentro
-        /// elige el archivo, convierte y cierra con su botón. Devuelve si se mostró "Process complete".
+        /// elige cada archivo y lo convierte, y cierra con su botón. Devuelve los títulos de los mensajes
+        /// mostrados y, al final, el texto de "Process complete" si quedó a la vista.
         /// </summary>
-        private bool Convertir(string boton, string titulo, string archivo)
+        private List<string> Convertir(string boton, string titulo, params string[] archivos)
         {
-            bool completado = false;
+            var mensajes = new List<string>();
+            string completado = null;
 
             using (var form = AbrirPrincipal())
             {
                 Control<Button>(form, "btnMenu").PerformClick();
 
-                var mensajes = EnDialogo(() => Control<Button>(form, boton).PerformClick(), herramienta =>
+                mensajes = EnDialogo(() => Control<Button>(form, boton).PerformClick(), herramienta =>
                 {
                     Assert.Equal(titulo, Control<Label>(herramienta, "LblToolName").Text);
                     Assert.Equal("CONVERT", Control<Button>(herramienta, "BtnToolConvert").Text);
                     Assert.Equal("File to convert", Control<Label>(herramienta, "LblHeader").Text);
-                    string extension = Path.GetExtension(archivo).TrimStart('.');
+                    string extension = Path.GetExtension(archivos[0]).TrimStart('.').ToLower();
                     var buscador = (OpenFileDialog)typeof(OpenTool).GetField("OpenFileTool", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(herramienta);
                     Assert.Equal($"{extension} files (*.{extension})|*.{extension}", buscador.Filter);
-                    ElegirArchivo(herramienta, archivo);
-                    Control<Button>(herramienta, "BtnToolConvert").PerformClick();
-                    completado = Control<Label>(herramienta, "LblProcessComplete").Visible;
+                    foreach (string archivo in archivos)
+                    {
+                        ElegirArchivo(herramienta, archivo);
+                        Control<Button>(herramienta, "BtnToolConvert").PerformClick();
+                    }
+                    if (Control<Label>(herramienta, "LblProcessComplete").Visible) completado = Control<Label>(herramienta, "LblProcessComplete").Text;
                     bool cerrado = false;
                     herramienta.FormClosing += (s, e) => cerrado = true;
                     Control<Button>(herramienta, "BtnToolCancel").PerformClick();
                     Assert.True(cerrado);
                 });
-
-                Assert.Empty(mensajes);
             }
 
-            return completado;
+            if (completado != null) mensajes.Add(completado);
+            return mensajes;
         }
 
         [Fact]
@@ -63,11 +70,35 @@ namespace belrara.Tests
             escritor.Write(datos);
             File.WriteAllBytes(wav, riff.ToArray());
 
-            Assert.True(Convertir("BtnWave2C", "Wav to C converter", wav));
+            Assert.Equal(Completado, Convertir("BtnWave2C", "Wav to C converter", wav));
 
             string c = File.ReadAllText(Path.Combine(Temporal, "sonido.c"));
             Assert.Contains("const unsigned char sonido[3] = {", c);
             Assert.Contains("    0x01, 0x80, 0xFF" + Environment.NewLine + "};", c);
+
+            // Con la extensión en mayúsculas no hay salida anterior que reemplazar, y la entrada se conserva
+            string mayusculas = Path.Combine(Temporal, "MUSICA.WAV");
+            File.Copy(wav, mayusculas);
+            Assert.Equal(Completado, Convertir("BtnWave2C", "Wav to C converter", mayusculas));
+            Assert.True(File.Exists(mayusculas));
+            Assert.True(File.Exists(Path.Combine(Temporal, "MUSICA.c")));
+
+            // Una entrada que wav2c rechaza, o wav2c ausente, se informa y no deja "Process complete" de la anterior
+            string ruido = Path.Combine(Temporal, "ruido.wav");
+            File.WriteAllText(ruido, "no es un WAVE");
+            File.Delete(Path.Combine(Temporal, "sonido.c"));
+            Assert.Equal(new[] { "Wav to C problem" }, Convertir("BtnWave2C", "Wav to C converter", wav, ruido));
+
+            string programa = Path.Combine(Herramientas, "Wav2c", "wav2c.exe");
+            File.Move(programa, programa + ".aparte");
+            try
+            {
+                Assert.Equal(new[] { "Wav to C problem" }, Convertir("BtnWave2C", "Wav to C converter", ruido));
+            }
+            finally
+            {
+                File.Move(programa + ".aparte", programa);
+            }
         }
 
         [Fact]
@@ -76,11 +107,18 @@ namespace belrara.Tests
             string bin = Path.Combine(Temporal, "datos.bin");
             File.WriteAllBytes(bin, new byte[] { 0x00, 0x7F, 0xFF });
 
-            Assert.True(Convertir("Bin2C", "Bin to C converter", bin));
+            Assert.Equal(Completado, Convertir("Bin2C", "Bin to C converter", bin));
 
             Assert.Contains("    0x00, 0x7F, 0xFF" + Environment.NewLine + "};", File.ReadAllText(Path.Combine(Temporal, "datos.c")));
             Assert.Contains("extern const unsigned char datos[3];", File.ReadAllText(Path.Combine(Temporal, "datos.h")));
             Assert.Empty(Directory.GetFiles(Path.Combine(Herramientas, "bin2c"), "datos.*"));
+
+            // Con la extensión en mayúsculas las salidas toman el nombre sin ella
+            string mayusculas = Path.Combine(Temporal, "FONDO.BIN");
+            File.Copy(bin, mayusculas);
+            Assert.Equal(Completado, Convertir("Bin2C", "Bin to C converter", mayusculas));
+            Assert.Contains("extern const unsigned char FONDO[3];", File.ReadAllText(Path.Combine(Temporal, "FONDO.h")));
+            Assert.True(File.Exists(Path.Combine(Temporal, "FONDO.c")));
         }
 
         [Fact]
@@ -89,12 +127,20 @@ namespace belrara.Tests
             string rom = Path.Combine(Temporal, "juego.ngp");
             File.WriteAllBytes(rom, new byte[] { 0x10, 0x20, 0x30 });
 
-            Assert.True(Convertir("Force2Mb", "NGP 2Mb resizer", rom));
+            Assert.Equal(Completado, Convertir("Force2Mb", "NGP 2Mb resizer", rom));
 
             byte[] resultado = File.ReadAllBytes(Path.Combine(Temporal, "2MB_juego.ngp"));
             Assert.Equal(2097152, resultado.Length);
             Assert.Equal(new byte[] { 0x10, 0x20, 0x30 }, resultado.Take(3));
             Assert.All(resultado.Skip(3), b => Assert.Equal(0, b));
+
+            // La salida anterior junto a la ROM se pregunta antes de reemplazarla
+            Assert.Equal(new[] { "NGP Rom Resizer", Completado[0] }, Convertir("Force2Mb", "NGP 2Mb resizer", rom));
+
+            // Una ROM de 2 MB no se redimensiona: se informa sin "Process complete"
+            string grande = Path.Combine(Temporal, "grande.ngp");
+            File.WriteAllBytes(grande, new byte[2097152]);
+            Assert.Equal(new[] { "Rom resizing problem" }, Convertir("Force2Mb", "NGP 2Mb resizer", grande));
         }
 
         [Fact]

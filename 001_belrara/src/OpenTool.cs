@@ -1,6 +1,7 @@
 using belrara.Clases;
 using belrara.Properties;
 using System;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.Globalization;
@@ -125,6 +126,9 @@ namespace belrara
         {
             // Without a picked file, every tool is skipped, including About.
             if (!this.IsReady) return;
+
+            // The completion text of an earlier run is hidden until this one ends well.
+            this.LblProcessComplete.Visible = false;
 
             // NeoTracker and NeoTile do nothing here. The static ExecuteSoftware starts them
             // without this dialog.
@@ -293,13 +297,13 @@ namespace belrara
                 process.StartInfo = startInfo;
 
 
-                // The output is looked for beside the input, with ".wav" in the path turned into
-                // ".c". Answering No leaves the old file and skips the run.
-                if (new FileInfo(string.Format("{0}", this.txtFilePath.Text.Replace(".wav", ".c"))).Exists)
+                // The output is looked for beside the input, with the extension turned into ".c".
+                // Answering No leaves the old file and skips the run.
+                if (new FileInfo(Path.ChangeExtension(this.txtFilePath.Text, ".c")).Exists)
                 {
                     if (MessageBox.Show(Idioma.Name.Equals(Español) ? Properties.Resources.archivo_existente_1_es : Properties.Resources.archivo_existente_1_en, this.LblToolName.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.No) return false;
 
-                    new FileInfo(string.Format("{0}", this.txtFilePath.Text.Replace(".wav", ".c"))).Delete();
+                    new FileInfo(Path.ChangeExtension(this.txtFilePath.Text, ".c")).Delete();
                 }
 
                 process.Start();
@@ -307,14 +311,29 @@ namespace belrara
                 // It also holds this thread until the tool closes its output.
                 while (!process.StandardOutput.EndOfStream)
                     process.StandardOutput.ReadLine();
+
+                // wav2c writes no output for an input it refuses.
+                if (!new FileInfo(Path.ChangeExtension(this.txtFilePath.Text, ".c")).Exists)
+                {
+                    MessageBox.Show(string.Format(Idioma.Name.Equals(Español) ? Properties.Resources.conversion_erronea_es : Properties.Resources.conversion_erronea_en, folder), "Wav to C problem", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return false;
+                }
             }
-            catch (InvalidOperationException)
+            catch (InvalidOperationException a)
             {
+                MessageBox.Show(string.Format("ERROR:" + Environment.NewLine + "{0}", a.Message), "Wav to C problem", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 IsReady = false;
                 return false;
             }
-            catch (FileNotFoundException)
+            catch (FileNotFoundException b)
             {
+                MessageBox.Show(string.Format("ERROR:" + Environment.NewLine + "{0}", b.Message), "Wav to C problem", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                IsReady = false;
+                return false;
+            }
+            catch (Win32Exception c)
+            {
+                MessageBox.Show(string.Format("ERROR:" + Environment.NewLine + "{0}", c.Message), "Wav to C problem", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 IsReady = false;
                 return false;
             }
@@ -333,6 +352,7 @@ namespace belrara
             string folder = string.Format("{0}{1}", di.FullName.Replace(di.Name, string.Empty), @"tools\RomResize\");
 
             var originalFile = new FileInfo(txtFilePath.Text);
+            string destino = Path.Combine(originalFile.DirectoryName, "2MB_" + originalFile.Name);
 
             var startInfo = new ProcessStartInfo
             {
@@ -349,11 +369,11 @@ namespace belrara
             {
                 process.StartInfo = startInfo;
 
-                if (new FileInfo(string.Format("{0}{1}", txtFilePath.Text.Replace(txtFilePath.Text, originalFile.Name), "2MB_" + originalFile.Name)).Exists)
+                if (new FileInfo(destino).Exists)
                 {
                     if (MessageBox.Show("Destination file exists. ¿Do you want to delete it?", "NGP Rom Resizer", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.No) return false;
 
-                    new FileInfo(string.Format("{0}{1}", folder, "2MB_" + originalFile.Name)).Delete();
+                    new FileInfo(destino).Delete();
                 }
 
                 process.Start();
@@ -362,8 +382,11 @@ namespace belrara
 
                 // A missing output beside the input is reported, and the message names the tool
                 // folder.
-                if (!new FileInfo(string.Format("{0}{1}", txtFilePath.Text.Replace(originalFile.Name, ""), "2MB_" + originalFile.Name)).Exists
-                    && MessageBox.Show(string.Format("Resize process couldn't be executed. Try putting your rom file on '{0}' path", folder), "Rom resizing problem", MessageBoxButtons.OK, MessageBoxIcon.Information) == DialogResult.No) return false;
+                if (!new FileInfo(destino).Exists)
+                {
+                    MessageBox.Show(string.Format("Resize process couldn't be executed. Try putting your rom file on '{0}' path", folder), "Rom resizing problem", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return false;
+                }
             }
             catch (IOException f)
             {
@@ -374,6 +397,12 @@ namespace belrara
             catch (InvalidOperationException g)
             {
                 MessageBox.Show(string.Format("ERROR:" + Environment.NewLine + "{0}", g.Message), "Rom resizing problem", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                IsReady = false;
+                return false;
+            }
+            catch (Win32Exception w)
+            {
+                MessageBox.Show(string.Format("ERROR:" + Environment.NewLine + "{0}", w.Message), "Rom resizing problem", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 IsReady = false;
                 return false;
             }
@@ -392,9 +421,9 @@ namespace belrara
             string folder = string.Format("{0}{1}", di.FullName.Replace(di.Name, string.Empty), @"tools\bin2c\");
 
             var originalFile = new FileInfo(this.txtFilePath.Text);
-            // Every ".bin" is removed from the name, and the rest is the base for all three
-            // arguments. "font.bin" gives -d "font.h" -o "font.c" "font.bin".
-            var file = originalFile.Name.Replace(".bin", string.Empty);
+            // The extension is removed from the name for both outputs; the input keeps its name.
+            // "font.bin" gives -d "font.h" -o "font.c" "font.bin".
+            var file = Path.GetFileNameWithoutExtension(originalFile.Name);
 
             try
             {
@@ -416,7 +445,7 @@ namespace belrara
             {
                 WorkingDirectory = Path.GetFullPath(folder),
                 FileName = string.Format("{0}{1}", folder, "bin2c.exe"),
-                Arguments = string.Format("-d \"{0}.h\" -o \"{0}.c\" \"{0}.bin\"", file),
+                Arguments = string.Format("-d \"{0}.h\" -o \"{0}.c\" \"{1}\"", file, originalFile.Name),
                 WindowStyle = ProcessWindowStyle.Hidden,
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
@@ -429,8 +458,8 @@ namespace belrara
 
                 // Old outputs in the tool folder are looked for. After Yes both are deleted, and
                 // FileInfo.Delete does not throw for a file that is absent.
-                if (new FileInfo(string.Format("{0}{1}.h", folder, originalFile.Name.Replace(".bin", string.Empty))).Exists
-                    || new FileInfo(string.Format("{0}{1}.c", folder, originalFile.Name.Replace(".bin", string.Empty))).Exists)
+                if (new FileInfo(string.Format("{0}{1}.h", folder, file)).Exists
+                    || new FileInfo(string.Format("{0}{1}.c", folder, file)).Exists)
                 {
                     if (MessageBox.Show(Idioma.Name.Equals(Español) ? Properties.Resources.archivo_existente_es : Properties.Resources.archivo_existente_en, "Bin to C converter", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.No) return false;
 
@@ -446,13 +475,14 @@ namespace belrara
                 var result_h = new FileInfo(string.Format("{0}{1}.h", folder, file));
                 if (!result_c.Exists || !result_h.Exists)
                 {
-                    if (MessageBox.Show(string.Format(Idioma.Name.Equals(Español) ? Properties.Resources.conversion_erronea_es : Properties.Resources.conversion_erronea_en, folder), "Bin to C problem", MessageBoxButtons.OK, MessageBoxIcon.Information) == DialogResult.No) return false;
+                    MessageBox.Show(string.Format(Idioma.Name.Equals(Español) ? Properties.Resources.conversion_erronea_es : Properties.Resources.conversion_erronea_en, folder), "Bin to C problem", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return false;
                 }
                 else
                 {
                     // This is the input's directory with a trailing separator. Example:
                     // C:\data\font.bin gives C:\data\.
-                    var destination = originalFile.FullName.Replace(originalFile.Name, string.Empty);
+                    var destination = originalFile.FullName.Substring(0, originalFile.FullName.Length - originalFile.Name.Length);
 
                     // The temporary copy is removed only when both outputs exist.
                     new FileInfo(string.Format("{0}{1}", folder, originalFile.Name)).Delete();
@@ -476,6 +506,12 @@ namespace belrara
             catch (InvalidOperationException i)
             {
                 MessageBox.Show(string.Format("ERROR:" + Environment.NewLine + "{0}", i.Message), "Bin to C problem", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                IsReady = false;
+                return false;
+            }
+            catch (Win32Exception w)
+            {
+                MessageBox.Show(string.Format("ERROR:" + Environment.NewLine + "{0}", w.Message), "Bin to C problem", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 IsReady = false;
                 return false;
             }
