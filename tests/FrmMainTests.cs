@@ -114,6 +114,22 @@ namespace belrara.Tests
             Assert.Contains("\"%emuPath%\" %romName%", compile);
 
             Assert.Equal(File.ReadAllText(Path.Combine(Temporal, "NGPCBINS", "WORKSPACE", "Template", "main.c")), File.ReadAllText(Path.Combine(proyecto, "mygame.c")));
+
+            // Un archivo ocupa el nombre de la carpeta del proyecto: nada se copia y se muestra el error
+            string otra = Directory.CreateDirectory(Path.Combine(Temporal, "otra")).FullName;
+            File.WriteAllText(Path.Combine(otra, "mygame"), string.Empty);
+            using (var form = AbrirPrincipal())
+            {
+                Control<TextBox>(form, "txtAutorName").Text = "Ana";
+                Control<TextBox>(form, "txtProjectName").Text = "MyGame";
+                Control<TextBox>(form, "txtProjectPath").Text = otra;
+                Control<Button>(form, "BtnCreateNewProject").PerformClick();
+
+                var detalles = Control<LinkLabel>(form, "LblDetallesError");
+                Esperar(() => detalles.Visible || Control<ProgressBar>(form, "pbFileTransfer").Value == 100);
+                Assert.True(detalles.Visible);
+                Assert.StartsWith($"The project MyGame couldn't be created in {otra}.", Control<RichTextBox>(form, "InfoText").Text);
+            }
         }
 
         [Fact]

@@ -97,6 +97,13 @@ namespace belrara
         private int TotalFiles { get; set; }
 
         /// <summary>
+        /// Nombre y ruta del proyecto tomados al iniciar la tarea asíncrona, que los usa en lugar de los campos
+        /// </summary>
+        private string NombreProyecto { get; set; }
+
+        private string RutaProyecto { get; set; }
+
+        /// <summary>
         /// Read on every access, so a culture change on the UI thread takes effect on the next
         /// message.
         /// </summary>
@@ -295,7 +302,7 @@ namespace belrara
             }
 
             //Configurar que la ventana se abra en la ruta donde se encuentra el emulador o de forma manual
-            openFile.InitialDirectory = ConfiguracionEmuladorEstablecida() ? Properties.Settings.Default.PathEmulator : Format("{0}\\{1}", VarMainPath, @"EMUDIR\NeoPop\");
+            openFile.InitialDirectory = ConfiguracionEmuladorEstablecida() ? Path.GetDirectoryName(Properties.Settings.Default.PathEmulator) : Format("{0}\\{1}", VarMainPath, @"EMUDIR\NeoPop\");
 
             //Filtro del buscador
             openFile.Filter = @"executable files (*.exe)|*.exe";
@@ -600,6 +607,12 @@ namespace belrara
         /// </summary>
         private void BtnCreateNewProject_Click(object sender, EventArgs e)
         {
+            //Mientras se copia el proyecto anterior no se hace nada
+            if (backgroundWorker.IsBusy)
+            {
+                return;
+            }
+
             //Si el menú está abierto, cerrarlo
             if (MenuVisible)
             {
@@ -622,8 +635,8 @@ namespace belrara
             //Mensaje para el analizador
             string mensajeValidacion = string.Empty;
 
-            // RunWorkerAsync throws InvalidOperationException while the worker is still busy, so a
-            // second click during a copy lands in this catch.
+            // Failures of the checks, of emptying the project folder and of reading the template
+            // land in this catch.
             try
             {
                 //Validar la información ingresada
@@ -650,6 +663,11 @@ namespace belrara
                     pbFileTransfer.Maximum = 100;
                     pbFileTransfer.Step = 1;
                     pbFileTransfer.Value = 0;
+
+                    //Datos que usará la tarea asíncrona, sin errores previos
+                    NombreProyecto = txtProjectName.Text;
+                    RutaProyecto = txtProjectPath.Text;
+                    MainError = string.Empty;
 
                     //Iniciar tarea asíncrona
                     backgroundWorker.RunWorkerAsync();
@@ -1568,14 +1586,13 @@ namespace belrara
         private bool ComprobarDirectorioDestino()
         {
             //Validar si el proyecto ya existe
-            DirectoryInfo isCreatedDir = new DirectoryInfo(txtProjectPath.Text + @"\" + txtProjectName.Text);
-            // The check uses the name as typed, while DoWork creates the lowercased folder. NTFS
-            // lookups are case-insensitive by default, so both refer to the same folder.
+            DirectoryInfo isCreatedDir = new DirectoryInfo(txtProjectPath.Text + @"\" + txtProjectName.Text.ToLower());
+            // The check uses the lowercased name, the folder that DoWork creates.
             if (isCreatedDir.Exists)
             {
                 // Only top-level files count. A folder holding only subfolders is treated as
                 // empty, and nothing is deleted.
-                DirectoryInfo dir = new DirectoryInfo(txtProjectPath.Text + @"\" + txtProjectName.Text);
+                DirectoryInfo dir = new DirectoryInfo(txtProjectPath.Text + @"\" + txtProjectName.Text.ToLower());
                 //Verificar si el directorio está vacío
                 if (dir.GetFiles().Length != 0)
                 {
@@ -1606,7 +1623,7 @@ namespace belrara
                         try
                         {
                             //Borrar el directorio del proyecto completo
-                            Directory.Delete(txtProjectPath.Text + @"\" + txtProjectName.Text, true);
+                            Directory.Delete(txtProjectPath.Text + @"\" + txtProjectName.Text.ToLower(), true);
 
                         }
                         catch (IOException ex)
@@ -1791,7 +1808,7 @@ namespace belrara
             {
                 // CreateDirectory does nothing when the folder exists; an IOException is recorded
                 // and copying still goes on.
-                Directory.CreateDirectory(string.Format("{0}\\{1}", txtProjectPath.Text, txtProjectName.Text.ToLower()));
+                Directory.CreateDirectory(string.Format("{0}\\{1}", RutaProyecto, NombreProyecto.ToLower()));
             }
             catch (IOException ex)
             {
@@ -1858,7 +1875,7 @@ namespace belrara
                                 // becomes "demo" plus 8 spaces. A C char[12] initialised from a
                                 // 12-character literal keeps no terminating NUL. Names over 12 are
                                 // not truncated here; ValidarEjecucion rejects them first.
-                                line = string.Format("const char CartTitle[12] = \"{0}\";", GetStringWithSpaces(txtProjectName.Text.ToLower(), 12));
+                                line = string.Format("const char CartTitle[12] = \"{0}\";", GetStringWithSpaces(NombreProyecto.ToLower(), 12));
                             }
 
                             //Escribir línea
@@ -1866,6 +1883,7 @@ namespace belrara
                         }
 
                         sw.Close();
+                        sr.Close();
 
                         //Copiar el archivo
                         try
@@ -1875,7 +1893,7 @@ namespace belrara
                             // the target exists. The error is appended to MainError and the loop
                             // moves on, so an existing project folder is expected to have been
                             // emptied by ComprobarDirectorioDestino.
-                            FileInfo copyFile = fi.CopyTo(Format("{0}\\{1}", txtProjectPath.Text, txtProjectName.Text.ToLower() + @"\carthdr.h"));
+                            FileInfo copyFile = fi.CopyTo(Format("{0}\\{1}", RutaProyecto, NombreProyecto.ToLower() + @"\carthdr.h"));
                             // A plain Exception thrown here is not an IOException, so the catch
                             // below does not take it. It ends DoWork, and BackgroundWorker passes
                             // it to RunWorkerCompleted in e.Error.
@@ -1921,7 +1939,7 @@ namespace belrara
                             {
                                 // The whole line is replaced, so anything else on the NAME = MAIN
                                 // line is dropped.
-                                line = string.Format("NAME = {0}", txtProjectName.Text.ToLower());
+                                line = string.Format("NAME = {0}", NombreProyecto.ToLower());
                             }
 
                             //Editar línea 
@@ -1930,7 +1948,7 @@ namespace belrara
                                 // The object name must follow the rename of main.c to <name>.c
                                 // below. For "MyGame" the makefile gets mygame.rel and the source
                                 // becomes mygame.c.
-                                line = line.Replace("main.rel", txtProjectName.Text.ToLower() + ".rel");
+                                line = line.Replace("main.rel", NombreProyecto.ToLower() + ".rel");
                             }
 
                             //Escribir línea
@@ -1938,12 +1956,13 @@ namespace belrara
                         }
 
                         sw.Close();
+                        sr.Close();
 
                         //Copiar el archivo
                         try
                         {
                             FileInfo fi = new FileInfo(pathTemp);
-                            FileInfo copyFile = fi.CopyTo(Format("{0}\\{1}", txtProjectPath.Text, txtProjectName.Text.ToLower() + @"\makefile"));
+                            FileInfo copyFile = fi.CopyTo(Format("{0}\\{1}", RutaProyecto, NombreProyecto.ToLower() + @"\makefile"));
                             if (!copyFile.Exists)
                             {
                                 if (Idioma.Name == Español)
@@ -2004,7 +2023,7 @@ namespace belrara
                             {
                                 // Uses the name with its typed case, unlike the lowercased folder
                                 // and source names. "MyGame" gives "set romName=MyGame.ngp".
-                                line = string.Format("set romName={0}.ngp", txtProjectName.Text);
+                                line = string.Format("set romName={0}.ngp", NombreProyecto);
                             }
 
                             // Any remaining line that uses %emuPath% is disabled too, so
@@ -2019,12 +2038,13 @@ namespace belrara
                         }
 
                         sw.Close();
+                        sr.Close();
 
                         //Copiar el archivo
                         try
                         {
                             FileInfo fi = new FileInfo(pathTemp);
-                            FileInfo copyFile = fi.CopyTo(Format("{0}\\{1}", txtProjectPath.Text, txtProjectName.Text.ToLower() + @"\compile.bat"));
+                            FileInfo copyFile = fi.CopyTo(Format("{0}\\{1}", RutaProyecto, NombreProyecto.ToLower() + @"\compile.bat"));
                             if (!copyFile.Exists)
                             {
                                 if (Idioma.Name == Español)
@@ -2051,7 +2071,7 @@ namespace belrara
                             FileInfo fi = new FileInfo(VarTemplatePath + "\\" + item.Name);
                             // Renamed to the lowercased project name so it matches the <name>.rel
                             // entry written into the makefile.
-                            FileInfo copyFile = fi.CopyTo(Format("{0}\\{1}", txtProjectPath.Text, $"{txtProjectName.Text.ToLower()}\\{txtProjectName.Text.ToLower()}.c"));
+                            FileInfo copyFile = fi.CopyTo(Format("{0}\\{1}", RutaProyecto, $"{NombreProyecto.ToLower()}\\{NombreProyecto.ToLower()}.c"));
                             if (!copyFile.Exists)
                             {
                                 if (Idioma.Name == Español)
@@ -2078,7 +2098,7 @@ namespace belrara
                             FileInfo fi = new FileInfo(VarTemplatePath + "\\" + item.Name);
                             // Every other template file is copied under its own name, without
                             // overwrite.
-                            FileInfo copyFile = fi.CopyTo(Format("{0}\\{1}", txtProjectPath.Text, $"{txtProjectName.Text.ToLower()}\\{item.Name}"));
+                            FileInfo copyFile = fi.CopyTo(Format("{0}\\{1}", RutaProyecto, $"{NombreProyecto.ToLower()}\\{item.Name}"));
                             if (!copyFile.Exists)
                             {
                                 if (Idioma.Name == Español)
@@ -2131,15 +2151,25 @@ namespace belrara
         /// </summary>
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            //Un error de la tarea o de alguna copia se muestra con su enlace de detalles
+            if (e.Error != null || !IsNullOrEmpty(MainError))
+            {
+                MainError += e.Error?.Message;
+                InfoText.Text = Format(Idioma.Name == Español ? Properties.Resources.error_creacion_proyecto_es : Properties.Resources.error_creacion_proyecto_en, NombreProyecto, RutaProyecto, Environment.NewLine + Environment.NewLine, Idioma.Name == Español ? Properties.Resources.error_detalles_es : Properties.Resources.error_detalles_en);
+                InfoText.ForeColor = AlertColor;
+                LblDetallesError.Visible = true;
+                return;
+            }
+
             // Forced to 100 because the last value reported from DoWork is always below 100.
             pbFileTransfer.Value = 100;
             if (Idioma.Name == Español)
             {
-                InfoText.Text = string.Format(Properties.Resources.worker_completado_es, txtProjectName.Text, txtProjectPath.Text);
+                InfoText.Text = string.Format(Properties.Resources.worker_completado_es, NombreProyecto, RutaProyecto);
             }
             else
             {
-                InfoText.Text = string.Format(Properties.Resources.worker_completado_en, txtProjectName.Text, txtProjectPath.Text);
+                InfoText.Text = string.Format(Properties.Resources.worker_completado_en, NombreProyecto, RutaProyecto);
             }
 
         }
