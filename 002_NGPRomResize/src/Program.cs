@@ -29,7 +29,7 @@ namespace NGPRomResize
                 fileName = arguments[arguments.Length - 1];
 
                 // The directory part keeps its trailing separator from the original argument.
-                path = args[0].Replace(fileName, string.Empty);
+                path = args[0].Substring(0, args[0].Length - fileName.Length);
             }
             else
             {
