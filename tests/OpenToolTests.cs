@@ -21,7 +21,7 @@ namespace belrara.Tests
         /// </summary>
         private List<string> Convertir(string boton, string titulo, params string[] archivos)
         {
-            var mensajes = new List<string>();
+            List<string> mensajes;
             string completado = null;
 
             using (var form = AbrirPrincipal())

@@ -280,6 +280,8 @@ namespace belrara
             var process = new Process();
             var di = new DirectoryInfo(Assembly.GetExecutingAssembly().Location);
             string folder = string.Format("{0}{1}", di.FullName.Replace(di.Name, string.Empty), @"tools\Wav2c\");
+            // wav2c writes its output beside the input, with the extension turned into ".c".
+            string salida = Path.ChangeExtension(this.txtFilePath.Text, ".c");
 
             var startInfo = new ProcessStartInfo
             {
@@ -297,13 +299,12 @@ namespace belrara
                 process.StartInfo = startInfo;
 
 
-                // The output is looked for beside the input, with the extension turned into ".c".
-                // Answering No leaves the old file and skips the run.
-                if (new FileInfo(Path.ChangeExtension(this.txtFilePath.Text, ".c")).Exists)
+                // An old output is deleted only after Yes; answering No skips the run.
+                if (new FileInfo(salida).Exists)
                 {
                     if (MessageBox.Show(Idioma.Name.Equals(Español) ? Properties.Resources.archivo_existente_1_es : Properties.Resources.archivo_existente_1_en, this.LblToolName.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.No) return false;
 
-                    new FileInfo(Path.ChangeExtension(this.txtFilePath.Text, ".c")).Delete();
+                    new FileInfo(salida).Delete();
                 }
 
                 process.Start();
@@ -313,7 +314,7 @@ namespace belrara
                     process.StandardOutput.ReadLine();
 
                 // wav2c writes no output for an input it refuses.
-                if (!new FileInfo(Path.ChangeExtension(this.txtFilePath.Text, ".c")).Exists)
+                if (!new FileInfo(salida).Exists)
                 {
                     MessageBox.Show(string.Format(Idioma.Name.Equals(Español) ? Properties.Resources.conversion_erronea_es : Properties.Resources.conversion_erronea_en, folder), "Wav to C problem", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return false;
